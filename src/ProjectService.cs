@@ -23,7 +23,7 @@ namespace SicMenuFE.Tools
             }
         }
 
-        public int GetOccupiedSpace(Project project)
+        public long GetOccupiedSpace(Project project)
         {
             // The tally is reset to a fixed base of 16 KiB (16 * 1024 = 16384 bytes) on every
             // call, so calling the method again does not double-count earlier sizes.
@@ -40,9 +40,7 @@ namespace SicMenuFE.Tools
                 if (System.IO.File.Exists(file))
                 {
                     long file_length = new FileInfo(file).Length;
-                    // The length is cast from long to int, so a file of 2 GiB or more overflows
-                    // and adds a wrong value.
-                    project.AddFileToOccupied((int)file_length);
+                    project.AddFileToOccupied(file_length);
                 }
             }
             if (project.Music != null && project.Music.Enabled && !string.IsNullOrEmpty(project.Music.FileName))
@@ -52,7 +50,7 @@ namespace SicMenuFE.Tools
                 if (System.IO.File.Exists(file))
                 {
                     long file_length = new FileInfo(file).Length;
-                    project.AddFileToOccupied((int)file_length);
+                    project.AddFileToOccupied(file_length);
                 }
             }
             if (project.Intro != null && project.Intro.Enabled && !string.IsNullOrEmpty(project.Intro.FileName))
@@ -62,7 +60,7 @@ namespace SicMenuFE.Tools
                 if (System.IO.File.Exists(file))
                 {
                     long file_length = new FileInfo(file).Length;
-                    project.AddFileToOccupied((int)file_length);
+                    project.AddFileToOccupied(file_length);
                 }
             }
             if (project.Menu != null && project.Menu.Enabled && !string.IsNullOrEmpty(project.Menu.FileName))
@@ -72,7 +70,7 @@ namespace SicMenuFE.Tools
                 if (System.IO.File.Exists(file))
                 {
                     long file_length = new FileInfo(file).Length;
-                    project.AddFileToOccupied((int)file_length);
+                    project.AddFileToOccupied(file_length);
                 }
             }
             if (project.Screen != null && project.Screen.Enabled && !string.IsNullOrEmpty(project.Screen.FileName))
@@ -82,7 +80,7 @@ namespace SicMenuFE.Tools
                 if (System.IO.File.Exists(file))
                 {
                     long file_length = new FileInfo(file).Length;
-                    project.AddFileToOccupied((int)file_length);
+                    project.AddFileToOccupied(file_length);
                 }
             }
 
